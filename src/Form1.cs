@@ -1205,14 +1205,16 @@ namespace DateTimeCOnditionalFormatting
         /// </summary>
         protected void ShowConditionalFormatDesigner(UltraGridColumn column)
         {
-            // A new dialog instance is built for the column passed in on every call.
-            ConditionValueAppearanceForm form = new ConditionValueAppearanceForm(column);
-            
-            // ShowDialog(this) is modal and owned by this form, so the grid cannot be clicked
-            // again until the dialog closes. The assignment replaces the whole appearance rather
-            // than merging into it.
-            if (DialogResult.OK == form.ShowDialog(this))
-                column.ValueBasedAppearance = form.ConditionValueAppearance;
+            // A new dialog instance is built for the column passed in on every call, and disposed
+            // when it closes, since a modal form is not disposed on close.
+            using (ConditionValueAppearanceForm form = new ConditionValueAppearanceForm(column))
+            {
+                // ShowDialog(this) is modal and owned by this form, so the grid cannot be clicked
+                // again until the dialog closes. The assignment replaces the whole appearance rather
+                // than merging into it.
+                if (DialogResult.OK == form.ShowDialog(this))
+                    column.ValueBasedAppearance = form.ConditionValueAppearance;
+            }
         }
 
 		/// <summary>

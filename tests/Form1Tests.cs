@@ -55,6 +55,7 @@ public class Form1Tests : IDisposable
             ((Button)d.Controls["okButton"]).PerformClick();
         });
         Assert.Contains("Date", dialog.Text);
+        Assert.True(dialog.IsDisposed);
         Assert.Equal(0, listedBeforeValidRule);
         Assert.Equal(Color.Yellow, this.BackColorOfDate(2));
         Assert.Equal(Color.Yellow, this.BackColorOfDate(7));
